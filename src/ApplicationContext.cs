@@ -20,7 +20,6 @@ using AssistLogContracts;
 using LicenseContracts;
 using QueryLogContracts;
 using HHwubCk82AjL3ln0Vs;
-using lyp8qZmRF5QeUpI4vi;
 
 namespace System.Base
 {
