@@ -267,7 +267,7 @@ namespace System.Base
                 string encryptedStamp = SymmetricCipher.Encrypt(stamp, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
                 string encryptedSignature = SymmetricCipher.Encrypt(signature, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
                 string encryptedTime = SymmetricCipher.Encrypt(time, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
-                string records = GetUTF8(jSerializer(copyUserInfoList));
+                string records = CompressToBase64(jSerializer(copyUserInfoList));
 
                 if (_queryLogService == null)
                 {
@@ -598,7 +598,7 @@ namespace System.Base
             }
         }
 
-        private static string GetUTF8(string source)
+        private static string CompressToBase64(string source)
         {
             if (source == null || string.IsNullOrEmpty(source))
             {
@@ -639,7 +639,7 @@ namespace System.Base
             return returnStr;
         }
 
-        private static string GetEncodingUTF8(string source)
+        private static string DecompressFromBase64(string source)
         {
             if (source == null || string.IsNullOrEmpty(source))
             {
