@@ -600,12 +600,11 @@ namespace System.Base
 
         private static string CompressToBase64(string source)
         {
-            if (source == null || string.IsNullOrEmpty(source))
+            if (string.IsNullOrEmpty(source))
             {
                 return string.Empty;
             }
 
-            // gzip compress
             MemoryStream stmCompress = null;
 
             string returnStr = null;
@@ -617,7 +616,7 @@ namespace System.Base
                 // gzip compress
                 stmCompress = new MemoryStream();
 
-                using (System.IO.Compression.GZipStream gZipStream = new System.IO.Compression.GZipStream(stmCompress, System.IO.Compression.CompressionMode.Compress))
+                using (GZipStream gZipStream = new GZipStream(stmCompress, CompressionMode.Compress))
                 {
                     gZipStream.Write(outBytes, 0, outBytes.Length);
                 }
@@ -641,7 +640,7 @@ namespace System.Base
 
         private static string DecompressFromBase64(string source)
         {
-            if (source == null || string.IsNullOrEmpty(source))
+            if (string.IsNullOrEmpty(source))
             {
                 return string.Empty;
             }
