@@ -240,8 +240,8 @@ namespace System.Base
                 return;
             }
 
-            List<UsageRecord> copyUserInfoList = new List<UsageRecord>();
-            _usageRecords.ForEach(t => copyUserInfoList.Add(t));
+            List<UsageRecord> copiedRecords = new List<UsageRecord>();
+            _usageRecords.ForEach(t => copiedRecords.Add(t));
             _usageRecords.Clear();
 
             if (!MachineInfo.IsNetworkConnected)
@@ -267,7 +267,7 @@ namespace System.Base
                 string encryptedStamp = SymmetricCipher.Encrypt(stamp, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
                 string encryptedSignature = SymmetricCipher.Encrypt(signature, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
                 string encryptedTime = SymmetricCipher.Encrypt(time, key, vcuuoNEHlh6msYM810.z5KBVaqAtA(970));
-                string records = CompressToBase64(jSerializer(copyUserInfoList));
+                string records = CompressToBase64(jSerializer(copiedRecords));
 
                 if (_queryLogService == null)
                 {
@@ -592,9 +592,9 @@ namespace System.Base
         {
             DataContractJsonSerializer dataContractSerializer = new DataContractJsonSerializer(typeof(DataContractStructure));
 
-            using (MemoryStream stmXml = new MemoryStream(Encoding.UTF8.GetBytes(strJson)))
+            using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(strJson)))
             {
-                return (DataContractStructure)dataContractSerializer.ReadObject(stmXml);
+                return (DataContractStructure)dataContractSerializer.ReadObject(stream);
             }
         }
 
