@@ -674,8 +674,8 @@ namespace System.Base
                 binding = new BasicHttpBinding()
                 {
                     MaxBufferSize = int.MaxValue,
-                    MaxBufferPoolSize = 2147483647L,
-                    MaxReceivedMessageSize = 2147483647L,
+                    MaxBufferPoolSize = int.MaxValue,
+                    MaxReceivedMessageSize = int.MaxValue,
                     ReaderQuotas = { MaxStringContentLength = int.MaxValue },
                     CloseTimeout = new TimeSpan(0, 30, 0),
                     OpenTimeout = new TimeSpan(0, 30, 0),
